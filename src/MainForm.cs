@@ -1,7 +1,5 @@
 using Garretor.App;
-using Garretor.Closing;
 using Garretor.Dispenser.Entities.EQPStatuses;
-using Garretor.Dispenser.Entities.LinkWaits;
 using Garretor.Dispenser.Managers.EQPStatuses;
 using Garretor.Dispenser.Managers.LinkWaits;
 using Garretor.Dispenser.Managers.ProcessDatas;
@@ -10,19 +8,15 @@ using Garretor.Product.Managers;
 using Garretor.User;
 using Garretor.User.Entities.User;
 using Garretor.User.Enums;
-using Garretor.User.UI.Forms.Drag;
 using Garretor.User.UI.Forms.Lock;
 using Garretor.User.UI.UserControls.Bind;
 using Garretor.User.UI.UserControls.Lock;
 using Garretor.User.UI.UserControls.UserManager;
-using Garretor.Windows.Forms.Extensions;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
-using PLCEx.Control.Main.Base;
 using static PLCEx.Control.Main.Language;
 using PLCEx.Data;
 using PLCEx.Data.Main;
-using PLCEx.Data.Operate;
 using PLCEx.Dispensing.Main.Camera;
 using ZalbetoAvision;
 using System;
@@ -316,8 +310,8 @@ namespace PLCEx.MainForm
             LanguageEx();
 
             _userManager = GlobalUserManager.Instance;
-            // With no logged-in user, the role is null and falls through to Guest. Agent shares
-            // the Mfr class with Manufacturer.
+            // With no logged-in user, the role is null and falls through to Guest. Debug shares
+            // the Manufactor class with Mfr.
             switch (Garretor.User.GlobalUserManager.Instance.CurrentUserInfo?.Role)
             {
                 case RoleType.Guest:
@@ -332,9 +326,9 @@ namespace PLCEx.MainForm
                 case RoleType.Admin:
                     PLC.User = UserClass.Admin;
                     break;
-                case RoleType.Manufacturer:
-                case RoleType.Agent:
-                    PLC.User = UserClass.Mfr;
+                case RoleType.Mfr:
+                case RoleType.Debug:
+                    PLC.User = UserClass.Manufactor;
                     break;
                 default:
                     PLC.User = UserClass.Guest;
@@ -439,7 +433,7 @@ namespace PLCEx.MainForm
         private void 用户登出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (PLCEx.Control.Main.Language.MessageBox.Show(this, User1Message, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
-                GlobalUserManager.Instance.UserLogout(LogoutStatusType.NonTriggered, GlobalUserManager.Instance.CurrentUserInfo);
+                GlobalUserManager.Instance.UserLogout(LogoutStatusType.Active, GlobalUserManager.Instance.CurrentUserInfo);
         }
         private void 卡号绑定ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -504,9 +498,9 @@ namespace PLCEx.MainForm
                 case RoleType.Admin:
                     PLC.User = UserClass.Admin;
                     break;
-                case RoleType.Manufacturer:
-                case RoleType.Agent:
-                    PLC.User = UserClass.Mfr;
+                case RoleType.Mfr:
+                case RoleType.Debug:
+                    PLC.User = UserClass.Manufactor;
                     break;
                 default:
                     PLC.User = UserClass.Guest;

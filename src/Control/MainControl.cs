@@ -19,11 +19,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Garretor.Product.Entities;
-using Garretor.Dispenser.Entities.OperationLogs;
-using Garretor.Dispenser.Entities.ProcessDatas;
-using Garretor.Dispenser.Entities.Users;
-using Garretor.Dispenser.Entities.Products;
-using Garretor.Dispenser.Entities.LinkWaits;
 using ZalbetoAvision;
 
 namespace PLCEx.MainForm.Control;
@@ -124,7 +119,7 @@ public partial class MainControl : PageControlM
 		resources.ApplyResources(Page9, "Page9");
 		productManger1.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
 		productManger1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		productManger1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.深色;
+		productManger1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
 		resources.ApplyResources(productManger1, "productManger1");
 		productManger1.ForeColor = System.Drawing.Color.White;
 		productManger1.Name = "productManger1";
@@ -133,7 +128,7 @@ public partial class MainControl : PageControlM
 		productManger1.TitleHeight = 50f;
 		log1.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
 		log1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		log1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.深色;
+		log1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
 		resources.ApplyResources(log1, "log1");
 		log1.ForeColor = System.Drawing.Color.White;
 		log1.Name = "log1";
@@ -142,7 +137,7 @@ public partial class MainControl : PageControlM
 		log1.TitleHeight = 50f;
 		monitorForm1.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
 		monitorForm1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		monitorForm1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.深色;
+		monitorForm1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
 		resources.ApplyResources(monitorForm1, "monitorForm1");
 		monitorForm1.ForeColor = System.Drawing.Color.White;
 		monitorForm1.Name = "monitorForm1";

@@ -1,5 +1,6 @@
 using PLCEx.Control.Control;
 using PLCEx.Control.Main;
+using PLCEx.Control.ControlGroup;
 using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
@@ -59,7 +60,7 @@ public class MonitorForm : PageControlH
 		resources.ApplyResources(ioControl1, "ioControl1");
 		ioControl1.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
 		ioControl1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		ioControl1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.深色;
+		ioControl1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
 		ioControl1.ForeColor = System.Drawing.Color.White;
 		ioControl1.Name = "ioControl1";
 		resources.ApplyResources(this, "$this");
@@ -78,7 +79,7 @@ public class MonitorForm : PageControlH
 	public void Init()
 	{
 		Process[] processes;
-		if (MemoryType == PLCEx.Data.PLC.ShareMemoryType.广成模拟软件)
+		if (MemoryType == PLCEx.Data.PLC.ShareMemoryType.Rtioc)
 			processes = Process.GetProcessesByName("rtioc");
 		else
 			processes = Process.GetProcessesByName("NoTime");

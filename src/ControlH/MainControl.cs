@@ -22,8 +22,6 @@ using Garretor.Dispenser.UI.UserControls.Reports;
 using Garretor.Dispenser.UI.UserControls.ProcessDatas;
 using Garretor.Dispenser.UI.UserControls.LinkWaits;
 using Garretor.Product.UI.UserControls;
-using MainForms = PLCEx.MainForm.ControlV;
-using PLCEx.Dispensing.Main;
 using static PLCEx.Data.PLC;
 using ZalbetoAvision;
 
@@ -43,7 +41,7 @@ namespace PLCEx.MainForm.ControlH
         public static UcProcessData ucProcessData;
         public static UcLinkWait ucLinkWait;
         public static UcProductionReport ucProductionReport;
-        public MainForms.MonitorForm monitorForm1;
+        public MonitorForm monitorForm1;
         public Panel productManger1;
         public Log log1;
         public ushort DTSave_Count = 6000;
@@ -67,7 +65,7 @@ namespace PLCEx.MainForm.ControlH
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainControl));
             this.productManger1 = new System.Windows.Forms.Panel();
             this.log1 = new PLCEx.MainForm.ControlH.Log();
-            this.monitorForm1 = new MainForms.MonitorForm();
+            this.monitorForm1 = new MonitorForm();
             this.Page11.SuspendLayout();
             this.Page10.SuspendLayout();
             this.Page9.SuspendLayout();
@@ -389,8 +387,8 @@ namespace PLCEx.MainForm.ControlH
 
         private void UcProduct_OnAfterCreate(ProductInfo productInfo)//配方创建后事件处理
         {
-            // Camera.Cam must be a C_KTvision, because the direct cast throws for any other type.
-            var Cam = (C_KTvision)Camera.Cam;
+            // Camera.Cam must be a C_ZaldeRen, because the direct cast throws for any other type.
+            var Cam = (C_ZaldeRen)Camera.Cam;
             // The vision scheme is cloned under the product Id only when there are vision
             // operations. The clone runs on the UI thread.
             if (Cam.cloneobject.visionOperates.Count > 0)
@@ -403,7 +401,7 @@ namespace PLCEx.MainForm.ControlH
             bool ret = false;
             Invoke(new Action(() =>
             {
-                var Cam = (C_KTvision)Camera.Cam;
+                var Cam = (C_ZaldeRen)Camera.Cam;
                 if (Cam.cloneobject.visionOperates.Count > 0)
                 {
 
@@ -449,7 +447,7 @@ namespace PLCEx.MainForm.ControlH
         {
             Invoke(new Action(() =>
             {
-                var Cam = (C_KTvision)Camera.Cam;
+                var Cam = (C_ZaldeRen)Camera.Cam;
                 // The vision scheme is deleted by product Id, and only when vision operations
                 // exist.
                 if (Cam.cloneobject.visionOperates.Count > 0)

@@ -146,7 +146,7 @@ namespace PLCEx.MainForm.ControlH
             this.p门限.StickHeight = 5;
             this.p门限.TabStop = false;
             this.p门限.UnitNum = 0;
-            this.p门限.UserClass = PLCEx.Data.PLC.UserClass.MR;
+            this.p门限.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.p门限.UseVisualStyleBackColor = false;
             this.p门限.WAddr = 249.15;
             this.p门限.WriteEnabled = true;
@@ -270,7 +270,7 @@ namespace PLCEx.MainForm.ControlH
             this.LanguageOp.StickHeight = 6;
             this.LanguageOp.TabStop = false;
             this.LanguageOp.UnitNum = 0;
-            this.LanguageOp.UserClass = PLCEx.Data.PLC.UserClass.MR;
+            this.LanguageOp.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.LanguageOp.UseVisualStyleBackColor = false;
             // 
             // MainPanel
@@ -312,8 +312,8 @@ namespace PLCEx.MainForm.ControlH
         private System.Windows.Forms.Label CurrentProductName;
         private System.Windows.Forms.Label AlmHeadStr;
         public System.Windows.Forms.Panel AlmPanle;
-        public Control.Control.MyButton LanguageOp;
-        public Control.Control.PLCButton p门限;
+        public PLCEx.Control.Control.MyButton LanguageOp;
+        public PLCEx.Control.Control.PLCButton p门限;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label RunStr;
         private System.Windows.Forms.Label RunTimeStr;

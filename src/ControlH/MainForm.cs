@@ -4,10 +4,8 @@ using Garretor.User.Entities.User;
 using PLCEx.Control.Control;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
-using PLCEx.Control.Message;
 using PLCEx.Data;
 using PLCEx.Dispensing.Main.Camera;
-using PLCEx.Dispensing.Main.UPH;
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -152,7 +150,7 @@ namespace PLCEx.MainForm.ControlH
         public static void AddCamera(PLCEx.Dispensing.Main.Camera.Camera Camera)
         {
             MainFormBase.Camera = Camera;
-            if (PLC.User == PLC.UserClass.Op)
+            if (PLC.User == PLC.UserClass.Guest)
                 ((ZalbetoAvision.C_ZaldeRen)MainFormBase.Camera)?.UpdataUser(ZalbetoAvision.User.OP);
             else ((ZalbetoAvision.C_ZaldeRen)MainFormBase.Camera)?.UpdataUser(ZalbetoAvision.User.Mgr);
 
@@ -188,14 +186,14 @@ namespace PLCEx.MainForm.ControlH
         /// </summary>
         private void Instance_OnUserLogoutChanged(object sender, UserInfo e)
         {
-            if (PLC.User == PLC.UserClass.Op)
+            if (PLC.User == PLC.UserClass.Guest)
                 ((ZalbetoAvision.C_ZaldeRen)MainFormBase.Camera)?.UpdataUser(ZalbetoAvision.User.OP);
             else ((ZalbetoAvision.C_ZaldeRen)MainFormBase.Camera)?.UpdataUser(ZalbetoAvision.User.Mgr);
         }
 
         private void Instance_OnUserLoginChanged(object sender, UserInfo e)
         {
-            if (PLC.User == PLC.UserClass.Op)
+            if (PLC.User == PLC.UserClass.Guest)
                 ((ZalbetoAvision.C_ZaldeRen)MainFormBase.Camera)?.UpdataUser(ZalbetoAvision.User.OP);
             else ((ZalbetoAvision.C_ZaldeRen)MainFormBase.Camera)?.UpdataUser(ZalbetoAvision.User.Mgr);
         }

@@ -1,8 +1,6 @@
-using Garretor.Dispenser.UI.UserControls.WaitLinkForms;
 using PLCEx.Control.Control;
 using PLCEx.Control.ControlGroup;
 using PLCEx.Control.Main;
-using PLCEx.Control.Message;
 using PLCEx.Data;
 using System;
 using System.Diagnostics;

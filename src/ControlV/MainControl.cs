@@ -1,8 +1,4 @@
 using Garretor.Dispenser;
-using Garretor.Dispenser.User;
-using Garretor.Dispenser.User.Entities;
-using Garretor.Dispenser.User.Exceptions;
-using Garretor.Dispenser.User.Managers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -133,7 +129,7 @@ namespace PLCEx.MainForm.ControlV
             // 
             this.productManger1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
             this.productManger1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.productManger1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.DarkMode;
+            this.productManger1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
             resources.ApplyResources(this.productManger1, "productManger1");
             this.productManger1.ForeColor = System.Drawing.Color.White;
             this.productManger1.Name = "productManger1";
@@ -145,7 +141,7 @@ namespace PLCEx.MainForm.ControlV
             // 
             this.log1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
             this.log1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.log1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.DarkMode;
+            this.log1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
             resources.ApplyResources(this.log1, "log1");
             this.log1.ForeColor = System.Drawing.Color.White;
             this.log1.Name = "log1";
@@ -157,7 +153,7 @@ namespace PLCEx.MainForm.ControlV
             // 
             this.monitorForm1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
             this.monitorForm1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.monitorForm1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.DarkMode;
+            this.monitorForm1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Dark;
             resources.ApplyResources(this.monitorForm1, "monitorForm1");
             this.monitorForm1.ForeColor = System.Drawing.Color.White;
             this.monitorForm1.Name = "monitorForm1";

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using Garretor.User.Entities;
 using PLCEx.Control.Control;
 using PLCEx.Control.Forms;
 using PLCEx.Control.Main;
@@ -105,7 +104,7 @@ namespace PLCEx.MainForm.ControlV
             // 获取当前语言的星期
             string day = DateTime.Now.ToString("dddd", Thread.CurrentThread.CurrentUICulture);
             // 更新时间字符串
-            TimeStr.Text = DateTime.Now.ToString("yyyy/MM/dd\nHH:mm:ss " + day, CultureInfo.InvariantCulture);
+            TimeStr.Text = DateTime.Now.ToString("yyyy/MM/dd\nHH:mm:ss '" + day + "'", CultureInfo.InvariantCulture);
             // Cycle is divided by 1000 for display in ms and padded to six characters. For
             // example, 1234 shows as "01.234ms".
             ScanTimeStr.Text = CycleMessage.String + " " + ((*PLC.Sys).Cycle / 1000.0).ToString("F3").PadLeft(6, '0') + "ms";
@@ -189,7 +188,7 @@ namespace PLCEx.MainForm.ControlV
             // A null camera skips the level update.
             MainFormBase.Camera = Camera; // 设置全局相机
             // 根据设备用户更新相机用户
-            if (PLC.User == PLC.UserClass.Wafer)
+            if (PLC.User == PLC.UserClass.Guest)
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.Wafer);
             else
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.User);
@@ -271,7 +270,7 @@ namespace PLCEx.MainForm.ControlV
         private void Instance_OnUserLogoutChanged(object sender, Garretor.User.Entities.User.UserInfo e)
         {
             // 根据设备用户更新相机用户
-            if (PLC.User == PLC.UserClass.Wafer)
+            if (PLC.User == PLC.UserClass.Guest)
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.Wafer);
             else
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.User);
@@ -280,7 +279,7 @@ namespace PLCEx.MainForm.ControlV
         private void Instance_OnUserLoginChanged(object sender, Garretor.User.Entities.User.UserInfo e)
         {
             // 根据设备用户更新相机用户
-            if (PLC.User == PLC.UserClass.Wafer)
+            if (PLC.User == PLC.UserClass.Guest)
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.Wafer);
             else
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.User);
@@ -290,7 +289,7 @@ namespace PLCEx.MainForm.ControlV
         {
             // Only User level or higher may clear counts, and each clear must be confirmed with
             // Yes.
-            if (PLC.User >= PLC.UserClass.User)
+            if (PLC.User >= PLC.UserClass.Operator)
             {
                 DialogResult result = PLCEx.Control.Main.Language.MessageBox.Show(this, UPHManagerMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (result == DialogResult.Yes)
@@ -300,7 +299,7 @@ namespace PLCEx.MainForm.ControlV
 
         private void plcNumShow2_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (PLC.User >= PLC.UserClass.User)
+            if (PLC.User >= PLC.UserClass.Operator)
             {
                 DialogResult result = PLCEx.Control.Main.Language.MessageBox.Show(this, UPHManager1Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (result == DialogResult.Yes)
@@ -457,7 +456,7 @@ namespace PLCEx.MainForm.ControlV
             this.p回零.StickHeight = 5;
             this.p回零.TabStop = false;
             this.p回零.UnitNum = 0;
-            this.p回零.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.p回零.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.p回零.UseVisualStyleBackColor = false;
             this.p回零.WAddr = 900.01D;
             this.p回零.WriteEnabled = true;
@@ -498,7 +497,7 @@ namespace PLCEx.MainForm.ControlV
             this.p报警.StickHeight = 5;
             this.p报警.TabStop = false;
             this.p报警.UnitNum = 0;
-            this.p报警.UserClass = PLCEx.Data.PLC.UserClass.Wafer;
+            this.p报警.UserClass = PLCEx.Data.PLC.UserClass.Guest;
             this.p报警.UseVisualStyleBackColor = false;
             this.p报警.WAddr = 900.04D;
             this.p报警.WriteEnabled = true;
@@ -558,7 +557,7 @@ namespace PLCEx.MainForm.ControlV
             this.p启动.StickHeight = 5;
             this.p启动.TabStop = false;
             this.p启动.UnitNum = 0;
-            this.p启动.UserClass = PLCEx.Data.PLC.UserClass.Wafer;
+            this.p启动.UserClass = PLCEx.Data.PLC.UserClass.Guest;
             this.p启动.UseVisualStyleBackColor = false;
             this.p启动.WAddr = 900.02D;
             this.p启动.WriteEnabled = true;
@@ -598,7 +597,7 @@ namespace PLCEx.MainForm.ControlV
             this.p停止.StickHeight = 5;
             this.p停止.TabStop = false;
             this.p停止.UnitNum = 0;
-            this.p停止.UserClass = PLCEx.Data.PLC.UserClass.Wafer;
+            this.p停止.UserClass = PLCEx.Data.PLC.UserClass.Guest;
             this.p停止.UseVisualStyleBackColor = false;
             this.p停止.WAddr = 900.03D;
             this.p停止.WriteEnabled = true;
@@ -638,7 +637,7 @@ namespace PLCEx.MainForm.ControlV
             this.p手动_自动.StickHeight = 5;
             this.p手动_自动.TabStop = false;
             this.p手动_自动.UnitNum = 0;
-            this.p手动_自动.UserClass = PLCEx.Data.PLC.UserClass.Wafer;
+            this.p手动_自动.UserClass = PLCEx.Data.PLC.UserClass.Guest;
             this.p手动_自动.UseVisualStyleBackColor = false;
             this.p手动_自动.WAddr = 900D;
             this.p手动_自动.WriteEnabled = true;
@@ -678,7 +677,7 @@ namespace PLCEx.MainForm.ControlV
             this.p暂停.StickHeight = 5;
             this.p暂停.TabStop = false;
             this.p暂停.UnitNum = 0;
-            this.p暂停.UserClass = PLCEx.Data.PLC.UserClass.Wafer;
+            this.p暂停.UserClass = PLCEx.Data.PLC.UserClass.Guest;
             this.p暂停.UseVisualStyleBackColor = false;
             this.p暂停.WAddr = 900.05D;
             this.p暂停.WriteEnabled = true;
@@ -702,7 +701,7 @@ namespace PLCEx.MainForm.ControlV
             this.平均循环NumShow.TabStop = false;
             this.平均循环NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.平均循环NumShow.UnitNum = 0;
-            this.平均循环NumShow.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.平均循环NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             // 
             // 最小循环NumShow
             // 
@@ -722,7 +721,7 @@ namespace PLCEx.MainForm.ControlV
             this.最小循环NumShow.TabStop = false;
             this.最小循环NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.最小循环NumShow.UnitNum = 0;
-            this.最小循环NumShow.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.最小循环NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             // 
             // label205
             // 
@@ -752,7 +751,7 @@ namespace PLCEx.MainForm.ControlV
             this.最大循环NumShow.TabStop = false;
             this.最大循环NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.最大循环NumShow.UnitNum = 0;
-            this.最大循环NumShow.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.最大循环NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             // 
             // label105
             // 
@@ -792,7 +791,7 @@ namespace PLCEx.MainForm.ControlV
             this.累计产量NumShow.TabStop = false;
             this.累计产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.累计产量NumShow.UnitNum = 0;
-            this.累计产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.累计产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow2_MouseDoubleClick);
             // 
             // 当班产量NumShow
@@ -813,7 +812,7 @@ namespace PLCEx.MainForm.ControlV
             this.当班产量NumShow.TabStop = false;
             this.当班产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.当班产量NumShow.UnitNum = 0;
-            this.当班产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.当班产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow1_MouseDoubleClick);
             // 
             // 配方groupBox
@@ -868,7 +867,7 @@ namespace PLCEx.MainForm.ControlV
             this.生产任务NumInput.TabStop = false;
             this.生产任务NumInput.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.生产任务NumInput.UnitNum = 0;
-            this.生产任务NumInput.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.生产任务NumInput.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.生产任务NumInput.WriteEnabled = true;
             // 
             // label100
@@ -958,7 +957,7 @@ namespace PLCEx.MainForm.ControlV
             this.p门限.StickHeight = 5;
             this.p门限.TabStop = false;
             this.p门限.UnitNum = 0;
-            this.p门限.UserClass = PLCEx.Data.PLC.UserClass.User;
+            this.p门限.UserClass = PLCEx.Data.PLC.UserClass.Operator;
             this.p门限.UseVisualStyleBackColor = false;
             this.p门限.WAddr = 249.15D;
             this.p门限.WriteEnabled = true;

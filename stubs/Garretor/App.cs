@@ -1,0 +1,6 @@
+// Stand-in for the Garretor application host: the main forms only keep a reference of this type.
+namespace Garretor.App;
+
+public interface IAppBuilder
+{
+}
