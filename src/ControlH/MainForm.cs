@@ -144,7 +144,7 @@ namespace PLCEx.MainForm.ControlH
         }
 
         /// <summary>
-        /// Stores the camera, then sets its user level: an Op user maps to OP and every other class
+        /// Stores the camera, then sets its user level: a Guest user maps to OP and every other class
         /// maps to Mgr.
         /// </summary>
         public static void AddCamera(PLCEx.Dispensing.Main.Camera.Camera Camera)
