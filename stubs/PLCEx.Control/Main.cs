@@ -85,13 +85,14 @@ public static class Language
 		return 1;
 	}
 
-	// Sets "<name>.Text" of the control ("$this" for the root), of its ToolStrip items and of its
-	// children; a child UserControl gets its own text only, its inside belongs to its own resources.
+	// Sets "<name>.Text" of the control ("$this" for a root form or user control, whose resources
+	// these are; a menu strip is named), of its ToolStrip items and of its children; a child
+	// UserControl gets its own text only, its inside belongs to its own resources.
 	public static void ApplyResouce(System.Windows.Forms.Control control, ResourceManager resources)
 	{
 		try
 		{
-			Apply(control, "$this", resources);
+			Apply(control, control is ContainerControl ? "$this" : control.Name, resources);
 		}
 		catch (MissingManifestResourceException)
 		{
