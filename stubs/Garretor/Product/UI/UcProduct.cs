@@ -27,7 +27,6 @@ public class UcProduct : UserControl
 	public event Action<ProductInfo> OnAfterDelete;
 
 	public uint SaveInterval { get; set; }
-	public IReadOnlyList<ProductInfo> Products => products;
 	public ProductInfo CurrentProductInfo { get; private set; }
 	public string CurrentProductName => CurrentProductInfo?.Name;
 
