@@ -25,10 +25,7 @@ public class ProcessUPHManager : IProcessUPHManager
 	public event EventHandler<Tuple<int, int>> OnBatchUPHRefresh;
 	public event EventHandler<Tuple<int, int>> OnProcessUPHRefresh;
 
-	public int BatchOK { get; private set; }
-	public int BatchNG { get; private set; }
-	public int TotalOK { get; private set; }
-	public int TotalNG { get; private set; }
+	private int BatchOK, BatchNG, TotalOK, TotalNG;
 
 	public void ProcessUPHRecord(int ok, int ng)
 	{
