@@ -150,7 +150,7 @@ namespace PLCEx.MainForm.ControlH
             this.monitorForm1.CurrTheme = PLCEx.Control.Main.BaseTheme.ThemeType.Default;
             this.monitorForm1.ForeColor = System.Drawing.Color.White;
             this.monitorForm1.Name = "monitorForm1";
-            this.monitorForm1.PageCount = 2;
+            this.monitorForm1.PageCount = 3;
             this.monitorForm1.SidingWidth = 8F;
             this.monitorForm1.TitleWidth = 112F;
             // 
