@@ -223,35 +223,8 @@ public class PageControlM : UserControl
 }
 
 // Same as PageControlM (used by the V layout).
-public class PageControlVM : UserControl
+public class PageControlVM : PageControlM
 {
-	readonly PageStrip strip;
-
-	public PageControlVM()
-	{
-		strip = new PageStrip(this, 15, true);
-		Controls.Add(AlmPanle);
-	}
-
-	public Panel AlmPanle { get; } = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-
-	public Panel Page1 => strip.Pages[0];
-	public Panel Page2 => strip.Pages[1];
-	public Panel Page3 => strip.Pages[2];
-	public Panel Page4 => strip.Pages[3];
-	public Panel Page5 => strip.Pages[4];
-	public Panel Page6 => strip.Pages[5];
-	public Panel Page7 => strip.Pages[6];
-	public Panel Page8 => strip.Pages[7];
-	public Panel Page9 => strip.Pages[8];
-	public Panel Page10 => strip.Pages[9];
-	public Panel Page11 => strip.Pages[10];
-	public Panel Page12 => strip.Pages[11];
-	public Panel Page13 => strip.Pages[12];
-	public Panel Page14 => strip.Pages[13];
-	public Panel Page15 => strip.Pages[14];
-
-	public float TitleWidth { get => strip.TitleSize; set => strip.TitleSize = value; }
 }
 
 // Main page host of the H layout: 12 pages, titles on top.
