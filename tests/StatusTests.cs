@@ -103,6 +103,7 @@ public class StatusTests
 	[InlineData("H", "Manual Home Auto Runing Pause Idle None")]
 	public void StatusIsReportedOncePerChange(string layout, string expected)
 	{
+		Host.StartServices();
 		var manager = GlobalManager.Instance.GetManager<EQPCurrentStatusManager>("EQPCurrentStatusManager");
 		var events = new List<string>();
 		MainFormBase.EQPCurrentStatusChangeEventHandler handler = s => events.Add(s.ToString());
@@ -132,6 +133,7 @@ public class StatusTests
 	[InlineData("V", true)]
 	public void LinkWaitStartsAndEndsOncePerEdge(string layout, bool down)
 	{
+		Host.StartServices();
 		var manager = GlobalManager.Instance.GetManager<LinkWaitManager>("LinkWaitManager");
 		var form = Open(layout);
 		int before = manager.GetWaits().Count;

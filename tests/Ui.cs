@@ -17,16 +17,23 @@ public static class Ui
 	{
 		var ready = new ManualResetEvent(false);
 		System.Windows.Forms.Control created = null;
+		Exception failed = null;
 		var thread = new Thread(() =>
 		{
-			created = new System.Windows.Forms.Control();
-			created.CreateControl();
-			ready.Set();
-			Application.Run();
+			try
+			{
+				created = new System.Windows.Forms.Control();
+				created.CreateControl();
+			}
+			catch (Exception e) { failed = e; }
+			finally { ready.Set(); }
+			if (failed == null) Application.Run();
 		}) { IsBackground = true };
 		thread.SetApartmentState(ApartmentState.STA);
 		thread.Start();
 		ready.WaitOne();
+		// Every test fails at once with the reason, instead of waiting for a thread that is gone.
+		if (failed != null) throw new InvalidOperationException("The UI thread did not start: " + failed.Message, failed);
 		marshal = created;
 	}
 
