@@ -103,9 +103,9 @@ namespace PLCEx.MainForm
                 {
                     MyDownStreamWait = value;
                     if (DownStreamWait)
-                        _linkWaitManager?.UpStreamWaitStart();
+                        _linkWaitManager?.DownStreamWaitStart();
                     else
-                        _linkWaitManager?.UpStreamWaitEnd();
+                        _linkWaitManager?.DownStreamWaitEnd();
                 }
             }
         }
@@ -393,12 +393,12 @@ namespace PLCEx.MainForm
                     // The elapsed milliseconds are scaled by 0.1 and then divided by the piece
                     // count. For example, 1200 ms for 2 pieces gives 120 / 2 = 60. Max, min and
                     // average are taken over the samples currently held in EvList.
-                    EvList.Push((StEv.ElapsedMilliseconds) * 0.1);
+                    EvList.Push((StEv.ElapsedMilliseconds) * 0.1 / nu);
                     StEv.Restart();
                     double[] numlist = EvList.ToArray();
-                    double MaxTime = numlist.Max() / nu;
-                    double MinTime = numlist.Min() / nu;
-                    double AveTime = numlist.Average() / nu;
+                    double MaxTime = numlist.Max();
+                    double MinTime = numlist.Min();
+                    double AveTime = numlist.Average();
                     // The values are clamped to int.MaxValue before the cast, so very large
                     // results are not truncated to a wrong value.
                     if (MaxTime < int.MaxValue)

@@ -159,11 +159,11 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 				MyDownStreamWait = value;
 				if (DownStreamWait)
 				{
-					_linkWaitManager?.UpStreamWaitStart();
+					_linkWaitManager?.DownStreamWaitStart();
 				}
 				else
 				{
-					_linkWaitManager?.UpStreamWaitEnd();
+					_linkWaitManager?.DownStreamWaitEnd();
 				}
 			}
 		}

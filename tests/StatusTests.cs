@@ -150,6 +150,7 @@ public class StatusTests
 			var rows = Ui.All(form).OfType<UcLinkWait>().Single().Controls.OfType<ListView>().Single().Items;
 			Assert.Equal(before + 1, rows.Count);
 			Assert.NotEqual("", rows[rows.Count - 1].SubItems[1].Text);
+			Assert.Equal(down ? "Down" : "Up", rows[rows.Count - 1].SubItems[3].Text);
 		});
 		Close(form);
 	}

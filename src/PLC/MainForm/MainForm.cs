@@ -122,11 +122,11 @@ namespace PLC.MainForm
                     MyDownStreamWait = value;
                     if (DownStreamWait)
                     {
-                        _linkWaitManager?.UpStreamWaitStart();
+                        _linkWaitManager?.DownStreamWaitStart();
                     }
                     else
                     {
-                        _linkWaitManager?.UpStreamWaitEnd();
+                        _linkWaitManager?.DownStreamWaitEnd();
                     }
                 }
             }

@@ -11,6 +11,8 @@ public interface ILinkWaitManager
 {
 	void UpStreamWaitStart();
 	void UpStreamWaitEnd();
+	void DownStreamWaitStart();
+	void DownStreamWaitEnd();
 }
 
 public class LinkWaitManager : ILinkWaitManager
@@ -19,19 +21,24 @@ public class LinkWaitManager : ILinkWaitManager
 
 	public event EventHandler LinkWaitsChanged;
 
-	// Each start opens a period; each end closes the oldest open one.
-	public void UpStreamWaitStart()
+	public void UpStreamWaitStart() => WaitStart(false);
+	public void UpStreamWaitEnd() => WaitEnd(false);
+	public void DownStreamWaitStart() => WaitStart(true);
+	public void DownStreamWaitEnd() => WaitEnd(true);
+
+	// Each start opens a period on its side; each end closes that side's oldest open one.
+	private void WaitStart(bool downStream)
 	{
 		lock (waits)
-			waits.Add(new LinkWaitEntity { StartTime = DateTime.Now });
+			waits.Add(new LinkWaitEntity { StartTime = DateTime.Now, DownStream = downStream });
 		LinkWaitsChanged?.Invoke(this, EventArgs.Empty);
 	}
 
-	public void UpStreamWaitEnd()
+	private void WaitEnd(bool downStream)
 	{
 		lock (waits)
 		{
-			var open = waits.FirstOrDefault(w => w.EndTime == null);
+			var open = waits.FirstOrDefault(w => w.EndTime == null && w.DownStream == downStream);
 			if (open == null)
 				return;
 			open.EndTime = DateTime.Now;

@@ -12,7 +12,7 @@ public class UcLinkWait : UserControl
 
 	public UcLinkWait()
 	{
-		list = ViewHelper.AddList(this, "Start", "End", "Seconds");
+		list = ViewHelper.AddList(this, "Start", "End", "Seconds", "Stream");
 		if (manager == null)
 			return;
 		manager.LinkWaitsChanged += (s, e) => ViewHelper.OnUi(this, Reload);
@@ -21,6 +21,6 @@ public class UcLinkWait : UserControl
 
 	private void Reload()
 	{
-		ViewHelper.Fill(list, manager.GetWaits(), w => new[] { ViewHelper.Time(w.StartTime), ViewHelper.Time(w.EndTime), w.EndTime == null ? "" : ((int)(w.EndTime.Value - w.StartTime).TotalSeconds).ToString() });
+		ViewHelper.Fill(list, manager.GetWaits(), w => new[] { ViewHelper.Time(w.StartTime), ViewHelper.Time(w.EndTime), w.EndTime == null ? "" : ((int)(w.EndTime.Value - w.StartTime).TotalSeconds).ToString(), w.DownStream ? "Down" : "Up" });
 	}
 }
