@@ -1,7 +1,10 @@
 // Jobs 11-14: the alarm pages and the PLC alarm bits, the operation log, read-only unless Manual[0].
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Garretor.Dispenser;
@@ -17,6 +20,7 @@ using PLCEx.MainForm.Start;
 using Xunit;
 using BaseControl = PLCEx.MainForm.Control.MainControl;
 using WinControl = System.Windows.Forms.Control;
+using Timer = System.Windows.Forms.Timer;
 
 namespace PLCEx.MainForm.Tests;
 
@@ -132,6 +136,56 @@ public class AlarmTests
 			Assert.Equal(new[] { 12.5, 0, 3 }, PLC.Alm.AlmList.Select(a => a.ResetAddress));
 			Assert.Equal(new[] { "0", "1", "2" }, saved.Elements().Select(e => (string)e.Attribute("Index")));
 			Assert.Equal(new[] { "12.5", "0", "3" }, saved.Elements().Select(e => (string)e.Attribute("ResetAddress")));
+		});
+	}
+
+	// A manager whose store answers with the given task: a failure as on a database error, or a list that comes later.
+	class StoreAlarmManager : IAlarmManager
+	{
+		public Task<List<AlarmEntity>> Fetch;
+		public event EventHandler AlarmsUpdated { add { } remove { } }
+		public Task<List<AlarmEntity>> GetAllAlarms() => Fetch;
+		public void InsertAlarms(AlarmAddress[] addresses) { }
+		public void ResetAlarms(AlarmAddress[] addresses) { }
+		public void SetReadOnlyMode(bool readOnly) { }
+	}
+
+	// Two rebuilds that run at once (init and an update close together) leave each definition once, in order.
+	[Theory, InlineData("Base"), InlineData("H"), InlineData("V")]
+	public void CloseAlarmListUpdatesKeepEachDefinitionOnce(string layout)
+	{
+		var store = new TaskCompletionSource<List<AlarmEntity>>();
+		With("AlarmManager", new StoreAlarmManager { Fetch = store.Task }, () =>
+		{
+			using var form = Host.Open(layout);
+			var control = Ui.All(form).Single(c => c.GetType().Name == "MainControl");
+			Action update = control is BaseControl b ? b.AlarmListUpdate : control is ControlH.MainControl h ? h.AlarmListUpdate : ((ControlV.MainControl)control).AlarmListUpdate;
+			update();
+			store.SetResult(Enumerable.Range(0, 60000).Select(i => new AlarmEntity { PorgramNum = i }).ToList());
+			// Done once the count has stood still for a second.
+			var (count, since, end) = (-1, DateTime.Now, DateTime.Now.AddSeconds(30));
+			while (DateTime.Now - since < TimeSpan.FromSeconds(1) && DateTime.Now < end)
+			{
+				if (PLC.Alm.AlmList.Count != count)
+					(count, since) = (PLC.Alm.AlmList.Count, DateTime.Now);
+				Thread.Sleep(20);
+			}
+			Assert.Equal(Enumerable.Range(0, 60000), PLC.Alm.AlmList.Select(a => a.PorgramNum));
+		});
+	}
+
+	[Theory, InlineData("Base"), InlineData("H"), InlineData("V")]
+	public void AlarmListFetchErrorIsShownAndKeepsTheList(string layout)
+	{
+		var kept = new AlmStruct(4001, 7, 7004, 1, 0, 74, 0, true);
+		With("AlarmManager", new StoreAlarmManager { Fetch = Task.FromException<List<AlarmEntity>>(new IOException("alarm store unavailable")) }, () =>
+		{
+			PLC.Alm.AlmList.Clear();
+			PLC.Alm.AlmList.Add(kept);
+			Form form = null;
+			try { Assert.Equal(1, AnswerEach(() => { form = Host.Open(layout); Ui.Pump(1000); })); }
+			finally { form?.Dispose(); }
+			Assert.Equal(new[] { kept }, PLC.Alm.AlmList);
 		});
 	}
 

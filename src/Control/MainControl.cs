@@ -260,22 +260,30 @@ public partial class MainControl : PageControlM
 	public void AlarmListUpdate()
 	{
 		System.Collections.Generic.List<Garretor.Dispenser.Entities.Alarms.AlarmEntity> AlarmList = new System.Collections.Generic.List<Garretor.Dispenser.Entities.Alarms.AlarmEntity>();
-		// This continuation runs on a pool thread. If GetAllAlarms faulted, T1.Result throws here
-		// and AlmList stays cleared.
+		// This continuation runs on a pool thread, one rebuild at a time. If GetAllAlarms faulted,
+		// the error is shown and AlmList stays as it was.
 		_alarmManager.GetAllAlarms().ContinueWith(delegate(Task<System.Collections.Generic.List<Garretor.Dispenser.Entities.Alarms.AlarmEntity>> T1)
 		{
+			if (T1.IsFaulted)
+			{
+				System.Windows.Forms.MessageBox.Show(T1.Exception.ToString());
+				return;
+			}
 			// The list is rebuilt from scratch, so each Index equals its position. The third alarm
 			// gets Index 2.
-			PLCEx.Data.PLC.Alm.AlmList.Clear();
-			AlarmList = T1.Result;
-			for (int i = 0; i < AlarmList.Count; i++)
+			lock (PLCEx.Data.PLC.Alm.AlmList)
 			{
-				// A null or unparsable ResetAddress leaves the address at 0.
-				double.TryParse(AlarmList[i].ResetAddress, out var address);
-				PLCEx.Data.PLC.Alm.AlmList.Add(new AlmStruct((ushort)PLCEx.Data.PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, address, true));
+				PLCEx.Data.PLC.Alm.AlmList.Clear();
+				AlarmList = T1.Result;
+				for (int i = 0; i < AlarmList.Count; i++)
+				{
+					// A null or unparsable ResetAddress leaves the address at 0.
+					double.TryParse(AlarmList[i].ResetAddress, out var address);
+					PLCEx.Data.PLC.Alm.AlmList.Add(new AlmStruct((ushort)PLCEx.Data.PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, address, true));
+				}
+				// Serialize only after the whole list is rebuilt.
+				PLCEx.Data.PLC.Alm.AlmListSerializer();
 			}
-			// Serialize only after the whole list is rebuilt.
-			PLCEx.Data.PLC.Alm.AlmListSerializer();
 		});
 	}
 

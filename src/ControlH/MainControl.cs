@@ -310,31 +310,40 @@ namespace PLCEx.MainForm.ControlH
         public void AlarmListUpdate()
         {
             var AlarmList = new List<AlarmEntity>();
-            // The continuation runs off the UI thread. AlmList is cleared and then refilled from
-            // the full list the manager returns.
+            // The continuation runs off the UI thread. A failed fetch is shown and leaves AlmList as
+            // it was; else AlmList is cleared and then refilled from the full list the manager
+            // returns, one rebuild at a time.
             _alarmManager.GetAllAlarms().ContinueWith(T1 =>
             {
-                Alm.AlmList.Clear();
-                AlarmList = T1.Result;
-                for (int i = 0; i < AlarmList.Count; i++)
+                if (T1.IsFaulted)
                 {
-                    // A ResetAddress that does not parse gives Rad 0. For example, "12.5" gives
-                    // 12.5 and "" gives 0.
-                    double.TryParse(AlarmList[i].ResetAddress, out var Rad);
-                    // Index is the list position at insert time, so alarms are numbered 0, 1, 2 in
-                    // the order the manager returns them.
-                    Alm.AlmList.Add(new AlmStruct(
-                        (ushort)Alm.AlmList.Count,
-                        AlarmList[i].Type,
-                        AlarmList[i].PorgramNum,
-                        AlarmList[i].SubIndex,
-                        AlarmList[i].UnitId,
-                        AlarmList[i].ALCD,
-                        Rad,
-                        true));
+                    MessageBox.Show(T1.Exception.ToString());
+                    return;
                 }
-                // Serialized only once the whole list has been rebuilt.
-                Alm.AlmListSerializer();
+                lock (Alm.AlmList)
+                {
+                    Alm.AlmList.Clear();
+                    AlarmList = T1.Result;
+                    for (int i = 0; i < AlarmList.Count; i++)
+                    {
+                        // A ResetAddress that does not parse gives Rad 0. For example, "12.5" gives
+                        // 12.5 and "" gives 0.
+                        double.TryParse(AlarmList[i].ResetAddress, out var Rad);
+                        // Index is the list position at insert time, so alarms are numbered 0, 1, 2 in
+                        // the order the manager returns them.
+                        Alm.AlmList.Add(new AlmStruct(
+                            (ushort)Alm.AlmList.Count,
+                            AlarmList[i].Type,
+                            AlarmList[i].PorgramNum,
+                            AlarmList[i].SubIndex,
+                            AlarmList[i].UnitId,
+                            AlarmList[i].ALCD,
+                            Rad,
+                            true));
+                    }
+                    // Serialized only once the whole list has been rebuilt.
+                    Alm.AlmListSerializer();
+                }
             });
         }
 

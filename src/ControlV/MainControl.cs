@@ -317,27 +317,36 @@ namespace PLCEx.MainForm.ControlV
         {
             List<Garretor.Dispenser.Entities.Alarms.AlarmEntity> AlarmList = new List<Garretor.Dispenser.Entities.Alarms.AlarmEntity>();
             // GetAllAlarms completes on a task continuation, so the rebuild below runs off the UI
-            // thread and after this method has returned; callers must not expect AlmList to be
-            // refreshed when AlarmListUpdate returns.
+            // thread, one at a time, and after this method has returned; callers must not expect
+            // AlmList to be refreshed when AlarmListUpdate returns. A failed fetch is shown and
+            // leaves AlmList as it was.
             _alarmManager.GetAllAlarms().ContinueWith(t1 =>
             {
+                if (t1.IsFaulted)
+                {
+                    MessageBox.Show(t1.Exception.ToString());
+                    return;
+                }
                 // The controller list is cleared and rebuilt from the full alarm set each time, so
                 // every entry's index is its position in the new list; an alarm removed from the
                 // manager disappears here on the next update.
-                PLC.Alm.AlmList.Clear();
-                AlarmList = t1.Result;
-                for (int i = 0; i < AlarmList.Count; i++)
+                lock (PLC.Alm.AlmList)
                 {
-                    double temp = new double();
-                    // A ResetAddress that does not parse as a number leaves temp at 0, so such an
-                    // alarm is stored with a reset address of 0 rather than being skipped.
-                    double.TryParse(AlarmList[i].ResetAddress, out temp);
+                    PLC.Alm.AlmList.Clear();
+                    AlarmList = t1.Result;
+                    for (int i = 0; i < AlarmList.Count; i++)
+                    {
+                        double temp = new double();
+                        // A ResetAddress that does not parse as a number leaves temp at 0, so such an
+                        // alarm is stored with a reset address of 0 rather than being skipped.
+                        double.TryParse(AlarmList[i].ResetAddress, out temp);
 
-                    PLC.Alm.AlmList.Add(new PLCEx.Data.Main.AlmControler.AlmStruct((ushort)PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, temp, true));
+                        PLC.Alm.AlmList.Add(new PLCEx.Data.Main.AlmControler.AlmStruct((ushort)PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, temp, true));
+                    }
+                    // Serialization happens once after the whole list is rebuilt, so the persisted
+                    // form always matches the complete set returned by the manager.
+                    PLC.Alm.AlmListSerializer();
                 }
-                // Serialization happens once after the whole list is rebuilt, so the persisted
-                // form always matches the complete set returned by the manager.
-                PLC.Alm.AlmListSerializer();
             });
         }
 
