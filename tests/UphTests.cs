@@ -114,7 +114,7 @@ public class UphTests
 		Cycle(20, 20, 20);
 		Thread.Sleep(1000);
 		add(1, 0, true);
-		Cycle(100, 40, 70);
+		Cycle(100, 20, 60);
 	});
 
 	[Theory]

@@ -232,16 +232,15 @@ namespace PLCEx.MainForm.ControlV
                 // only starts it, so nothing is pushed until a second call arrives.
                 if (StEv.IsRunning && Count > 0)
                 {
-                    // Each push is a tenth of the stopwatch milliseconds, so a 2,500 ms gap
-                    // between two calls is stored as 250.
-                    EvList.Push(StEv.ElapsedMilliseconds * 0.1); // 放置循环时间
+                    // Each push is a tenth of the stopwatch milliseconds per piece of this call,
+                    // so a 2,500 ms gap before a call with 5 pieces is stored as 50.
+                    EvList.Push(StEv.ElapsedMilliseconds * 0.1 / Count); // 放置循环时间
                     StEv.Restart();
                     double[] times = EvList.ToArray();
-                    // Max, Min and Avg are per piece. If one call reports 5 pieces after a 250
-                    // gap, that entry contributes 50.
-                    double Max = times.Max() / Count;
-                    double Min = times.Min() / Count;
-                    double Avg = times.Average() / Count;
+                    // Max, Min and Avg are per piece, over the entries EvList holds.
+                    double Max = times.Max();
+                    double Min = times.Min();
+                    double Avg = times.Average();
                     // The double result is clamped before the cast, so a very long gap writes
                     // int.MaxValue instead of an out-of-range integer cast.
                     if (Max < int.MaxValue)
