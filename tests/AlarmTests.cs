@@ -162,12 +162,12 @@ public class AlarmTests
 			Action update = control is BaseControl b ? b.AlarmListUpdate : control is ControlH.MainControl h ? h.AlarmListUpdate : ((ControlV.MainControl)control).AlarmListUpdate;
 			update();
 			store.SetResult(Enumerable.Range(0, 60000).Select(i => new AlarmEntity { PorgramNum = i }).ToList());
-			// Done once the count has stood still for a second.
-			var (count, since, end) = (-1, DateTime.Now, DateTime.Now.AddSeconds(30));
+			// Done once the count and the saved file have stood still for a second.
+			var (state, since, end) = ((-1, DateTime.MinValue), DateTime.Now, DateTime.Now.AddSeconds(30));
 			while (DateTime.Now - since < TimeSpan.FromSeconds(1) && DateTime.Now < end)
 			{
-				if (PLC.Alm.AlmList.Count != count)
-					(count, since) = (PLC.Alm.AlmList.Count, DateTime.Now);
+				if ((PLC.Alm.AlmList.Count, File.GetLastWriteTimeUtc(PLC.Alm.FilePath)) != state)
+					(state, since) = ((PLC.Alm.AlmList.Count, File.GetLastWriteTimeUtc(PLC.Alm.FilePath)), DateTime.Now);
 				Thread.Sleep(20);
 			}
 			Assert.Equal(Enumerable.Range(0, 60000), PLC.Alm.AlmList.Select(a => a.PorgramNum));
