@@ -166,8 +166,9 @@ public class AlarmTests
 			var (state, since, end) = ((-1, DateTime.MinValue), DateTime.Now, DateTime.Now.AddSeconds(30));
 			while (DateTime.Now - since < TimeSpan.FromSeconds(1) && DateTime.Now < end)
 			{
-				if ((PLC.Alm.AlmList.Count, File.GetLastWriteTimeUtc(PLC.Alm.FilePath)) != state)
-					(state, since) = ((PLC.Alm.AlmList.Count, File.GetLastWriteTimeUtc(PLC.Alm.FilePath)), DateTime.Now);
+				var now = (PLC.Alm.AlmList.Count, File.GetLastWriteTimeUtc(PLC.Alm.FilePath));
+				if (now != state)
+					(state, since) = (now, DateTime.Now);
 				Thread.Sleep(20);
 			}
 			Assert.Equal(Enumerable.Range(0, 60000), PLC.Alm.AlmList.Select(a => a.PorgramNum));
