@@ -1,4 +1,4 @@
-// Jobs 11-14: the alarm pages and the PLC alarm bits, the operation log, read-only unless Manual[0].
+// The alarm pages and the PLC alarm bits, the operation log, read-only unless Manual[0].
 using System;
 using System.Collections.Generic;
 using System.IO;

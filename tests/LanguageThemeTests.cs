@@ -1,4 +1,4 @@
-// Jobs 7 and 8: a language change (texts from resources, Message prefixes, Garretor language code) and a
+// A language change (texts from resources, Message prefixes, Garretor language code) and a
 // theme change (user menu, Garretor theme, H header and alarm carousel).
 using System;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Job 16: the I/O monitor page takes the running `rtioc` process into its process page (Page3), kills one it
+// The I/O monitor page takes the running `rtioc` process into its process page (Page3), kills one it
 // can't take, retries on each visibility change while it holds none, and ends the taken one on dispose.
 // The `rtioc` processes are copies of /bin/sleep started here and always killed after each test.
 using System;

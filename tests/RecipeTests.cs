@@ -1,4 +1,4 @@
-// Job 15, recipes: the recipe page's create/load/delete with MainControl's Write_ProductData/Read_ProductData
+// Recipes: the recipe page's create/load/delete with MainControl's Write_ProductData/Read_ProductData
 // and the vision schemes, in each layout.
 using System;
 using System.Linq;

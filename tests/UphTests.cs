@@ -1,4 +1,4 @@
-// Jobs 9 and 10: AddUPH (task countdown, alarm [54, 2], UPH counts, cycle figures) and the output displays
+// AddUPH (task countdown, alarm [54, 2], UPH counts, cycle figures) and the output displays
 // with their clear by double-click.
 using System;
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-// Jobs 5 and 6: the user menu, role -> PLC.User and the camera's user level, through each layout's own code.
+// The user menu, role -> PLC.User and the camera's user level, through each layout's own code.
 using System;
 using System.Linq;
 using System.Reflection;
