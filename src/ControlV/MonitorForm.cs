@@ -79,21 +79,20 @@ namespace PLCEx.MainForm.ControlV
         /// </summary>
         public void Init()
         {
-            Process[] Age;
+            Process[] processes;
             if (MemoryType == PLC.ShareMemoryType.Rtioc)
             {
-                Age = Process.GetProcessesByName("rtioc");
+                processes = Process.GetProcessesByName("rtioc");
             }
             else
             {
-                Age = Process.GetProcessesByName("NoTime");
+                processes = Process.GetProcessesByName("NoTime");
             }
-            for (int Agei = 0; Agei < Age.Length; Agei++)
+            for (int i = 0; i < processes.Length; i++)
             {
-                bool TestRet = exetool.LoadEXE(Age[Agei], Page3);
-                if (!TestRet)
+                if (!exetool.LoadEXE(processes[i], Page3))
                 {
-                    Age[Agei].Kill();
+                    processes[i].Kill();
                 }
             }
         }
