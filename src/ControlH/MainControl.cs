@@ -179,8 +179,8 @@ namespace PLCEx.MainForm.ControlH
         /// </summary>
         private void LanguageEx(Type type)
         {
-            System.Resources.ResourceManager resourceland = new System.Resources.ResourceManager(type);
-            Language.ApplyResouce(this, resourceland);
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(type);
+            Language.ApplyResouce(this, resources);
             if (type.BaseType != typeof(PageControlHM)) LanguageEx(type.BaseType);
         }
 
@@ -309,26 +309,25 @@ namespace PLCEx.MainForm.ControlH
 
         public void AlarmListUpdate()
         {
-            var AlarmList = new List<AlarmEntity>();
             // The continuation runs off the UI thread. A failed fetch is shown and leaves AlmList as
             // it was; else AlmList is cleared and then refilled from the full list the manager
             // returns, one rebuild at a time.
-            _alarmManager.GetAllAlarms().ContinueWith(T1 =>
+            _alarmManager.GetAllAlarms().ContinueWith(task =>
             {
-                if (T1.IsFaulted)
+                if (task.IsFaulted)
                 {
-                    MessageBox.Show(T1.Exception.ToString());
+                    MessageBox.Show(task.Exception.ToString());
                     return;
                 }
                 lock (Alm.AlmList)
                 {
                     Alm.AlmList.Clear();
-                    AlarmList = T1.Result;
+                    var AlarmList = task.Result;
                     for (int i = 0; i < AlarmList.Count; i++)
                     {
-                        // A ResetAddress that does not parse gives Rad 0. For example, "12.5" gives
+                        // A ResetAddress that does not parse gives 0. For example, "12.5" gives
                         // 12.5 and "" gives 0.
-                        double.TryParse(AlarmList[i].ResetAddress, out var Rad);
+                        double.TryParse(AlarmList[i].ResetAddress, out var resetAddress);
                         // Index is the list position at insert time, so alarms are numbered 0, 1, 2 in
                         // the order the manager returns them.
                         Alm.AlmList.Add(new AlmStruct(
@@ -338,7 +337,7 @@ namespace PLCEx.MainForm.ControlH
                             AlarmList[i].SubIndex,
                             AlarmList[i].UnitId,
                             AlarmList[i].ALCD,
-                            Rad,
+                            resetAddress,
                             true));
                     }
                     // Serialized only once the whole list has been rebuilt.
@@ -353,8 +352,8 @@ namespace PLCEx.MainForm.ControlH
         /// </summary>
         public void OnAlmOccur(object sender, AlmStruct Alm)
         {
-            AlarmAddress[] alarmAddresss = new AlarmAddress[1];
-            alarmAddresss[0] = new AlarmAddress()
+            AlarmAddress[] alarmAddresses = new AlarmAddress[1];
+            alarmAddresses[0] = new AlarmAddress()
             {
                 PorgramNum = Alm.PorgramNum,
                 SubIndex = Alm.SubIndex,
@@ -365,12 +364,12 @@ namespace PLCEx.MainForm.ControlH
             {
                 if (Alm.State)
                 {
-                    _alarmManager.InsertAlarms(alarmAddresss);
+                    _alarmManager.InsertAlarms(alarmAddresses);
                 }
 
                 else
                 {
-                    _alarmManager.ResetAlarms(alarmAddresss);
+                    _alarmManager.ResetAlarms(alarmAddresses);
                 }
                 Debug.WriteLine(string.Format("{0}   Index:{1}   Type:{2}   ObjIndex:{3}   State:{4}   PorgramNum:{5}", DateTime.Now, Alm.Index, Alm.Type, Alm.SubIndex, Alm.State, Alm.PorgramNum));
             }

@@ -290,7 +290,7 @@ namespace PLCEx.MainForm.ControlV
 
         }
 
-        bool Manualtemp = new bool();
+        bool Manualtemp;
         private void PLC_Work()
         {
             // PLC.DFN compares against Manualtemp, which it updates by reference, so the read-only
@@ -315,16 +315,15 @@ namespace PLCEx.MainForm.ControlV
 
         public void AlarmListUpdate()
         {
-            List<Garretor.Dispenser.Entities.Alarms.AlarmEntity> AlarmList = new List<Garretor.Dispenser.Entities.Alarms.AlarmEntity>();
             // GetAllAlarms completes on a task continuation, so the rebuild below runs off the UI
             // thread, one at a time, and after this method has returned; callers must not expect
             // AlmList to be refreshed when AlarmListUpdate returns. A failed fetch is shown and
             // leaves AlmList as it was.
-            _alarmManager.GetAllAlarms().ContinueWith(t1 =>
+            _alarmManager.GetAllAlarms().ContinueWith(task =>
             {
-                if (t1.IsFaulted)
+                if (task.IsFaulted)
                 {
-                    MessageBox.Show(t1.Exception.ToString());
+                    MessageBox.Show(task.Exception.ToString());
                     return;
                 }
                 // The controller list is cleared and rebuilt from the full alarm set each time, so
@@ -333,15 +332,14 @@ namespace PLCEx.MainForm.ControlV
                 lock (PLC.Alm.AlmList)
                 {
                     PLC.Alm.AlmList.Clear();
-                    AlarmList = t1.Result;
+                    List<AlarmEntity> AlarmList = task.Result;
                     for (int i = 0; i < AlarmList.Count; i++)
                     {
-                        double temp = new double();
-                        // A ResetAddress that does not parse as a number leaves temp at 0, so such an
+                        // A ResetAddress that does not parse as a number gives 0, so such an
                         // alarm is stored with a reset address of 0 rather than being skipped.
-                        double.TryParse(AlarmList[i].ResetAddress, out temp);
+                        double.TryParse(AlarmList[i].ResetAddress, out double resetAddress);
 
-                        PLC.Alm.AlmList.Add(new PLCEx.Data.Main.AlmControler.AlmStruct((ushort)PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, temp, true));
+                        PLC.Alm.AlmList.Add(new PLCEx.Data.Main.AlmControler.AlmStruct((ushort)PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, resetAddress, true));
                     }
                     // Serialization happens once after the whole list is rebuilt, so the persisted
                     // form always matches the complete set returned by the manager.
