@@ -1,7 +1,6 @@
 using PLCEx.Control.Control;
 using PLCEx.Control.Main;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 
 namespace PLCEx.MainForm.Control;
 
@@ -41,11 +40,11 @@ public class Log : PageControlH
 		resources.ApplyResources(Page2, "Page2");
 		resources.ApplyResources(Page8, "Page8");
 		resources.ApplyResources(this, "$this");
-		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
-		base.Name = "Log";
-		base.PageCount = 7;
-		base.TitleHeight = 50f;
+		Name = "Log";
+		PageCount = 7;
+		TitleHeight = 50f;
 		ResumeLayout(false);
 	}
 }

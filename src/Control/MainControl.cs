@@ -15,7 +15,6 @@ using PLCEx.Data;
 using PLCEx.Data.Main.AlmControler;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Garretor.Product.Entities;
@@ -145,9 +144,9 @@ public partial class MainControl : PageControlM
 		monitorForm1.SidingWidth = 8f;
 		monitorForm1.TitleHeight = 50f;
 		resources.ApplyResources(this, "$this");
-		base.Name = "MainControl";
-		base.TitleWidth = 150f;
-		base.Load += new System.EventHandler(MainControl_Load);
+		Name = "MainControl";
+		TitleWidth = 150f;
+		Load += new System.EventHandler(MainControl_Load);
 		Page14.ResumeLayout(false);
 		Page13.ResumeLayout(false);
 		Page12.ResumeLayout(false);
@@ -162,62 +161,62 @@ public partial class MainControl : PageControlM
 	/// Run this after the control is placed on a MainForm. The FindForm cast fails otherwise. With
 	/// Cam null, Page15 stays empty.
 	/// </summary>
-	public void Init(PLCEx.Dispensing.Main.Camera.Camera Cam = null)
+	public void Init(Camera Cam = null)
 	{
 		UcAlarmCarousel ucAlarmCarousel1 = new UcAlarmCarousel
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		AlmPanle.Controls.Add(ucAlarmCarousel1);
 		ucAlarmCarousel1.BackColor = AlmPanle.BackColor;
 		_alarmManager = GlobalManager.Instance.GetManager<IAlarmManager>("AlarmManager");
 		_alarmRealtime = new UcAlarmRealtime
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page1.Controls.Add(_alarmRealtime);
 		_alarmManager.AlarmsUpdated += _alarmManager_AlarmsUpdated;
 		ucAlarmHistory = new UcAlarmHistory
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page2.Controls.Add(ucAlarmHistory);
 		alarmEdit = new UcAlarmEditPro
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page3.Controls.Add(alarmEdit);
 		AlarmListUpdate();
-		PLCEx.Data.PLC.Alm.AlmOccur += OnAlmOccur;
+		PLC.Alm.AlmOccur += OnAlmOccur;
 		ucProductionReport = new UcProductionReport
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page4.Controls.Add(ucProductionReport);
 		ucProcessData = new UcProcessData
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page5.Controls.Add(ucProcessData);
 		ucLinkWait = new UcLinkWait
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page6.Controls.Add(ucLinkWait);
 		_operationLogManager = GlobalManager.Instance.GetManager<IOperationLogManager>("OperationLogManager");
 		ucOperationLog = new UcOperationLog
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill
+			Dock = DockStyle.Fill
 		};
 		log1.Page7.Controls.Add(ucOperationLog);
 		ucProduct = new UcProduct
 		{
-			Dock = System.Windows.Forms.DockStyle.Fill,
+			Dock = DockStyle.Fill,
 			SaveInterval = 10000u
 		};
 		productManger1.infoProduct.Controls.Add(ucProduct);
 		// The PLC recipe ID and the window title start from the recipe UcProduct opened with.
-		PLCEx.Data.PLC.CurrentID = ucProduct.CurrentProductInfo.Id;
+		PLC.CurrentID = ucProduct.CurrentProductInfo.Id;
 		((MainForm)FindForm()).配方名称.Text = ucProduct.CurrentProductInfo.Name;
 		ucProduct.OnBeforeCreate += UcProduct_OnBeforeCreate;
 		ucProduct.OnAfterCreate += UcProduct_OnAfterCreate;
@@ -225,14 +224,14 @@ public partial class MainControl : PageControlM
 		ucProduct.OnAfterLoad += UcProduct_OnAfterLoad;
 		ucProduct.OnAfterDelete += UcProduct_OnAfterDelete;
 		Base.LogRecord += Base_LogRecord;
-		PLCEx.Data.PLC.Work += PLC_Work;
+		PLC.Work += PLC_Work;
 		// Recipes and alarms are read-only whenever Manual[0] is false. PLC_Work keeps this in
 		// step afterwards.
-		ucProduct.SetReadOnlyMode(!PLCEx.Data.PLC.Manual[0]);
-		_alarmManager.SetReadOnlyMode(!PLCEx.Data.PLC.Manual[0]);
+		ucProduct.SetReadOnlyMode(!PLC.Manual[0]);
+		_alarmManager.SetReadOnlyMode(!PLC.Manual[0]);
 		if (Cam != null)
 		{
-			Cam.Dock = System.Windows.Forms.DockStyle.Fill;
+			Cam.Dock = DockStyle.Fill;
 			Page15.Controls.Add(Cam);
 		}
 	}
@@ -240,10 +239,10 @@ public partial class MainControl : PageControlM
 	private void PLC_Work()
 	{
 		// Modes are re-applied only when DFN returns true, not on every Work call.
-		if (PLCEx.Data.PLC.DFN(PLCEx.Data.PLC.Manual[0], ref Manualtemp))
+		if (PLC.DFN(PLC.Manual[0], ref Manualtemp))
 		{
-			ucProduct.SetReadOnlyMode(!PLCEx.Data.PLC.Manual[0]);
-			_alarmManager.SetReadOnlyMode(!PLCEx.Data.PLC.Manual[0]);
+			ucProduct.SetReadOnlyMode(!PLC.Manual[0]);
+			_alarmManager.SetReadOnlyMode(!PLC.Manual[0]);
 		}
 	}
 
@@ -259,30 +258,29 @@ public partial class MainControl : PageControlM
 
 	public void AlarmListUpdate()
 	{
-		System.Collections.Generic.List<Garretor.Dispenser.Entities.Alarms.AlarmEntity> AlarmList = new System.Collections.Generic.List<Garretor.Dispenser.Entities.Alarms.AlarmEntity>();
 		// This continuation runs on a pool thread, one rebuild at a time. If GetAllAlarms faulted,
 		// the error is shown and AlmList stays as it was.
-		_alarmManager.GetAllAlarms().ContinueWith(delegate(Task<System.Collections.Generic.List<Garretor.Dispenser.Entities.Alarms.AlarmEntity>> T1)
+		_alarmManager.GetAllAlarms().ContinueWith(delegate(Task<System.Collections.Generic.List<AlarmEntity>> task)
 		{
-			if (T1.IsFaulted)
+			if (task.IsFaulted)
 			{
-				System.Windows.Forms.MessageBox.Show(T1.Exception.ToString());
+				MessageBox.Show(task.Exception.ToString());
 				return;
 			}
 			// The list is rebuilt from scratch, so each Index equals its position. The third alarm
 			// gets Index 2.
-			lock (PLCEx.Data.PLC.Alm.AlmList)
+			lock (PLC.Alm.AlmList)
 			{
-				PLCEx.Data.PLC.Alm.AlmList.Clear();
-				AlarmList = T1.Result;
+				PLC.Alm.AlmList.Clear();
+				System.Collections.Generic.List<AlarmEntity> AlarmList = task.Result;
 				for (int i = 0; i < AlarmList.Count; i++)
 				{
 					// A null or unparsable ResetAddress leaves the address at 0.
 					double.TryParse(AlarmList[i].ResetAddress, out var address);
-					PLCEx.Data.PLC.Alm.AlmList.Add(new AlmStruct((ushort)PLCEx.Data.PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, address, true));
+					PLC.Alm.AlmList.Add(new AlmStruct((ushort)PLC.Alm.AlmList.Count, AlarmList[i].Type, AlarmList[i].PorgramNum, AlarmList[i].SubIndex, AlarmList[i].UnitId, AlarmList[i].ALCD, address, true));
 				}
 				// Serialize only after the whole list is rebuilt.
-				PLCEx.Data.PLC.Alm.AlmListSerializer();
+				PLC.Alm.AlmListSerializer();
 			}
 		});
 	}
@@ -290,9 +288,9 @@ public partial class MainControl : PageControlM
 	public void OnAlmOccur(object sender, AlmStruct Alm)
 	{
 		// The manager takes batches, so each PLC alarm goes as a one-element array.
-		Garretor.Dispenser.Entities.Alarms.AlarmAddress[] alarms = new Garretor.Dispenser.Entities.Alarms.AlarmAddress[1]
+		AlarmAddress[] alarms = new AlarmAddress[1]
 		{
-			new Garretor.Dispenser.Entities.Alarms.AlarmAddress
+			new AlarmAddress
 			{
 				PorgramNum = Alm.PorgramNum,
 				SubIndex = Alm.SubIndex,
@@ -315,7 +313,7 @@ public partial class MainControl : PageControlM
 		catch (System.Exception ex)
 		{
 			// Manager failures are shown here instead of being thrown back to the PLC alarm event.
-			System.Windows.Forms.MessageBox.Show(ex.ToString());
+			MessageBox.Show(ex.ToString());
 		}
 	}
 
@@ -333,11 +331,11 @@ public partial class MainControl : PageControlM
 	/// </summary>
 	private void UcProduct_OnAfterCreate(ProductInfo productInfo)
 	{
-		if (PLCEx.Dispensing.Main.Camera.Camera.Cam.cloneobject.visionOperates.Count > 0)
+		if (Camera.Cam.cloneobject.visionOperates.Count > 0)
 		{
 			Invoke(new System.Action(delegate
 			{
-				PLCEx.Dispensing.Main.Camera.Camera.Cam.CloneScheme(productInfo.Id.ToString(), false);
+				Camera.Cam.CloneScheme(productInfo.Id.ToString(), false);
 			}));
 		}
 	}
@@ -351,10 +349,10 @@ public partial class MainControl : PageControlM
 		bool ret = false;
 		Invoke(new System.Action(() =>
 		{
-			if (PLCEx.Dispensing.Main.Camera.Camera.Cam.cloneobject.visionOperates.Count > 0)
+			if (Camera.Cam.cloneobject.visionOperates.Count > 0)
 			{
 				// The vision scheme is switched first. If that fails, the recipe load is refused.
-				if (PLCEx.Dispensing.Main.Camera.Camera.Cam.OpenScheme(productInfo.Id.ToString(), false))//先切换配方
+				if (Camera.Cam.OpenScheme(productInfo.Id.ToString(), false))//先切换配方
 				{
 					// The current recipe is written before the switch. A target with null Data is
 					// also written before it loads.
@@ -367,7 +365,7 @@ public partial class MainControl : PageControlM
 				}
 				else
 				{
-					System.Windows.Forms.MessageBox.Show("视觉配方加载失败！！");
+					MessageBox.Show("视觉配方加载失败！！");
 					ret = false;
 				}
 			}
@@ -384,10 +382,10 @@ public partial class MainControl : PageControlM
 	/// </summary>
 	private void UcProduct_OnAfterLoad(ProductInfo productInfo)
 	{
-		PLCEx.Data.PLC.CurrentID = ucProduct.CurrentProductInfo.Id;
+		PLC.CurrentID = ucProduct.CurrentProductInfo.Id;
 		Read_ProductData(productInfo);
 		((MainForm)FindForm()).配方名称.Text = ucProduct.CurrentProductInfo.Name;
-		PLCEx.Control.Main.Base.OnLoadProductAfter();
+		Base.OnLoadProductAfter();
 	}
 
 	/// <summary>
@@ -397,8 +395,8 @@ public partial class MainControl : PageControlM
 	{
 		Invoke(new System.Action(delegate
 		{
-			if (PLCEx.Dispensing.Main.Camera.Camera.Cam.cloneobject.visionOperates.Count > 0)
-				PLCEx.Dispensing.Main.Camera.Camera.Cam.DeleteScheme(productInfo.Id.ToString());
+			if (Camera.Cam.cloneobject.visionOperates.Count > 0)
+				Camera.Cam.DeleteScheme(productInfo.Id.ToString());
 		}));
 	}
 }

@@ -3,7 +3,6 @@ using PLCEx.Control.Main;
 using PLCEx.Control.ControlGroup;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace PLCEx.MainForm.Control;
@@ -64,10 +63,10 @@ public class MonitorForm : PageControlH
 		ioControl1.ForeColor = System.Drawing.Color.White;
 		ioControl1.Name = "ioControl1";
 		resources.ApplyResources(this, "$this");
-		base.Name = "MonitorForm";
-		base.PageCount = 3;
-		base.TitleHeight = 50f;
-		base.Paint += MonitorForm_Paint;
+		Name = "MonitorForm";
+		PageCount = 3;
+		TitleHeight = 50f;
+		Paint += MonitorForm_Paint;
 		Page1.ResumeLayout(false);
 		ResumeLayout(false);
 	}

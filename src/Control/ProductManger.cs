@@ -1,6 +1,5 @@
 using PLCEx.Control.Control;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace PLCEx.MainForm.Control;
@@ -47,11 +46,11 @@ public class ProductManger : PageControlH
 		infoProduct.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
 		infoProduct.Name = "infoProduct";
 		resources.ApplyResources(this, "$this");
-		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
-		base.Name = "ProductManger";
-		base.PageCount = 1;
-		base.TitleHeight = 50f;
+		Name = "ProductManger";
+		PageCount = 1;
+		TitleHeight = 50f;
 		Page1.ResumeLayout(false);
 		ResumeLayout(false);
 	}
