@@ -30,7 +30,7 @@ internal class Resources
 		{
 			if (object.ReferenceEquals(resourceMan, null))
 			{
-				ResourceManager resourceManager = (resourceMan = new ResourceManager("PLCEx.MainForm.Properties.Resources", typeof(Resources).Assembly));
+				resourceMan = new ResourceManager("PLCEx.MainForm.Properties.Resources", typeof(Resources).Assembly);
 			}
 			return resourceMan;
 		}
@@ -60,8 +60,8 @@ internal class Resources
 	{
 		get
 		{
-			object @object = ResourceManager.GetObject("人员_people", resourceCulture);
-			return (Bitmap)@object;
+			object obj = ResourceManager.GetObject("人员_people", resourceCulture);
+			return (Bitmap)obj;
 		}
 	}
 
@@ -72,8 +72,8 @@ internal class Resources
 	{
 		get
 		{
-			object @object = ResourceManager.GetObject("人员右_people-right", resourceCulture);
-			return (Bitmap)@object;
+			object obj = ResourceManager.GetObject("人员右_people-right", resourceCulture);
+			return (Bitmap)obj;
 		}
 	}
 
@@ -84,8 +84,8 @@ internal class Resources
 	{
 		get
 		{
-			object @object = ResourceManager.GetObject("人员左_people-left", resourceCulture);
-			return (Bitmap)@object;
+			object obj = ResourceManager.GetObject("人员左_people-left", resourceCulture);
+			return (Bitmap)obj;
 		}
 	}
 
@@ -96,8 +96,8 @@ internal class Resources
 	{
 		get
 		{
-			object @object = ResourceManager.GetObject("智能门锁_electronic-door-lock", resourceCulture);
-			return (Bitmap)@object;
+			object obj = ResourceManager.GetObject("智能门锁_electronic-door-lock", resourceCulture);
+			return (Bitmap)obj;
 		}
 	}
 
@@ -108,8 +108,8 @@ internal class Resources
 	{
 		get
 		{
-			object @object = ResourceManager.GetObject("身份证_id-card-h", resourceCulture);
-			return (Bitmap)@object;
+			object obj = ResourceManager.GetObject("身份证_id-card-h", resourceCulture);
+			return (Bitmap)obj;
 		}
 	}
 
@@ -120,8 +120,8 @@ internal class Resources
 	{
 		get
 		{
-			object @object = ResourceManager.GetObject("钥匙_key", resourceCulture);
-			return (Bitmap)@object;
+			object obj = ResourceManager.GetObject("钥匙_key", resourceCulture);
+			return (Bitmap)obj;
 		}
 	}
 
