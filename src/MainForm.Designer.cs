@@ -555,7 +555,7 @@ namespace PLCEx.MainForm
             this.累计产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.累计产量NumShow.UnitNum = 0;
             this.累计产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
-            this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow2_MouseDoubleClick);
+            this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.累计产量NumShow_MouseDoubleClick);
             // 
             // 当班产量NumShow
             // 
@@ -576,7 +576,7 @@ namespace PLCEx.MainForm
             this.当班产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.当班产量NumShow.UnitNum = 0;
             this.当班产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
-            this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow1_MouseDoubleClick);
+            this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.当班产量NumShow_MouseDoubleClick);
             // 
             // 配方groupBox
             // 

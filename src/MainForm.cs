@@ -24,7 +24,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Reflection.Emit;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
@@ -176,10 +175,10 @@ namespace PLCEx.MainForm
         private Language.Message CycleMessage = new Language.Message("周期:", "Cycle:", "サイクル:", "주기:", "Chu kỳ:", "วงจร:");
         private Language.Message RunTimeMessage = new Language.Message("运行时间:", "RunTime:", "実行時間:", "실행 시간:", "Thời gian chạy:", "เวลาการทำงาน:");
         private Language.Message UserMessage = new Language.Message("<未登录>", "<Not Logged>", "<ログインしていません>", "<로그인하지 않음>", "<Chưa đăng nhập>", "<ไม่ได้เข้าสู่ระบบ>");
-        private Language.Message User1Message = new Language.Message("用户将登出", "user will log out", "ユーザーがログインする", "사용자가 로그아웃됨", "Người dùng sẽ đăng xuất", "ผู้ใช้จะออกจากระบบ");
-        private Language.Message User2Message = new Language.Message("请把权限登录到管理员级别再进行卡号绑定", "Please log in to the administrator level before binding the card number", "管理者レベルに権限を登録してカード番号のバインドを行ってください", "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오", "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ", "กรุณาเข้าสู่ระบบด้วยสิทธิ์ผู้ดูแลระบบก่อนทำการผูกบัตร");
-        private Language.Message UPHManagerMessage = new Language.Message("确认要把当班产量清零?", "Are you sure you want to reset the on duty output to zero?", "当直生産量をゼロにすることを確認しますか？", "당번 생산량을 제로로 해야 한다는 것을 확인합니까?", "Xác nhận phải làm sạch sản lượng trực ban?", "ยืนยันว่าจะทำการล้างผลผลิตของกะนี้ให้เป็นศูนย์?");
-        private Language.Message UPHManager1Message = new Language.Message("确认要把累计产量清零?", "Are you sure you want to reset the cumulative production to zero?", "累計生産量をゼロにすることを確認しますか？", "누계 생산량을 청산해야 한다는 것을 확인합니까?", "Xác nhận phải thanh toán hết sản lượng tích lũy?", "ยืนยันว่าจะล้างผลผลิตสะสมให้เป็นศูนย์?");
+        private Language.Message LogoutMessage = new Language.Message("用户将登出", "user will log out", "ユーザーがログインする", "사용자가 로그아웃됨", "Người dùng sẽ đăng xuất", "ผู้ใช้จะออกจากระบบ");
+        private Language.Message CardBindMessage = new Language.Message("请把权限登录到管理员级别再进行卡号绑定", "Please log in to the administrator level before binding the card number", "管理者レベルに権限を登録してカード番号のバインドを行ってください", "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오", "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ", "กรุณาเข้าสู่ระบบด้วยสิทธิ์ผู้ดูแลระบบก่อนทำการผูกบัตร");
+        private Language.Message BatchUPHClearMessage = new Language.Message("确认要把当班产量清零?", "Are you sure you want to reset the on duty output to zero?", "当直生産量をゼロにすることを確認しますか？", "당번 생산량을 제로로 해야 한다는 것을 확인합니까?", "Xác nhận phải làm sạch sản lượng trực ban?", "ยืนยันว่าจะทำการล้างผลผลิตของกะนี้ให้เป็นศูนย์?");
+        private Language.Message ProcessUPHClearMessage = new Language.Message("确认要把累计产量清零?", "Are you sure you want to reset the cumulative production to zero?", "累計生産量をゼロにすることを確認しますか？", "누계 생산량을 청산해야 한다는 것을 확인합니까?", "Xác nhận phải thanh toán hết sản lượng tích lũy?", "ยืนยันว่าจะล้างผลผลิตสะสมให้เป็นศูนย์?");
         private Language.Messages UserStrMessages = new Language.Messages(
             new string[] { "来宾", "操作员", "工程师", "管理员", "厂商" },
             new string[] { "Guest", "Operator", "Engineer", "Admin", "Mfr" },
@@ -384,21 +383,21 @@ namespace PLCEx.MainForm
             _processUPHManager.ProcessUPHRecord(OK_Count, NG_Count);
             if (IsCycle)
             {
-                int nu = OK_Count + NG_Count;
+                int count = OK_Count + NG_Count;
                 // The first call after start only starts the stopwatch and stores no sample. A
-                // call where nu is zero or negative, which can happen when one count is negative,
+                // call where count is zero or negative, which can happen when one count is negative,
                 // also restarts the stopwatch without a sample.
-                if (StEv.IsRunning && nu > 0)
+                if (StEv.IsRunning && count > 0)
                 {
                     // The elapsed milliseconds are scaled by 0.1 and then divided by the piece
                     // count. For example, 1200 ms for 2 pieces gives 120 / 2 = 60. Max, min and
                     // average are taken over the samples currently held in EvList.
-                    EvList.Push((StEv.ElapsedMilliseconds) * 0.1 / nu);
+                    EvList.Push(StEv.ElapsedMilliseconds * 0.1 / count);
                     StEv.Restart();
-                    double[] numlist = EvList.ToArray();
-                    double MaxTime = numlist.Max();
-                    double MinTime = numlist.Min();
-                    double AveTime = numlist.Average();
+                    double[] times = EvList.ToArray();
+                    double MaxTime = times.Max();
+                    double MinTime = times.Min();
+                    double AveTime = times.Average();
                     // The values are clamped to int.MaxValue before the cast, so very large
                     // results are not truncated to a wrong value.
                     if (MaxTime < int.MaxValue)
@@ -425,14 +424,14 @@ namespace PLCEx.MainForm
         }
         private void 用户登录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (var a = new Garretor.User.UI.Forms.Login.FrmUserLogin())
+            using (var frm = new Garretor.User.UI.Forms.Login.FrmUserLogin())
             {
-                a.ShowDialog();
+                frm.ShowDialog();
             }
         }
         private void 用户登出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PLCEx.Control.Main.Language.MessageBox.Show(this, User1Message, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+            if (PLCEx.Control.Main.Language.MessageBox.Show(this, LogoutMessage, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                 GlobalUserManager.Instance.UserLogout(LogoutStatusType.Active, GlobalUserManager.Instance.CurrentUserInfo);
         }
         private void 卡号绑定ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -448,21 +447,21 @@ namespace PLCEx.MainForm
             }
             else
             {
-                PLCEx.Control.Main.Language.MessageBox.Show(this, User2Message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                PLCEx.Control.Main.Language.MessageBox.Show(this, CardBindMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         private void 修改密码ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (var a = new Garretor.User.UI.Forms.Login.FrmPasswordReset())
+            using (var frm = new Garretor.User.UI.Forms.Login.FrmPasswordReset())
             {
-                a.ShowDialog();
+                frm.ShowDialog();
             }
         }
         private void 用户管理ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This popup is shown modeless and is not wrapped in using, unlike the other dialogs.
-            var a = new Garretor.User.UI.Forms.FrmPopupBase<UcUserManager>("用户管理", 900, 600);
-            a.Show();
+            var frm = new Garretor.User.UI.Forms.FrmPopupBase<UcUserManager>("用户管理", 900, 600);
+            frm.Show();
         }
         private void 锁屏界面ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -470,9 +469,9 @@ namespace PLCEx.MainForm
             // does nothing.
             if (PLC.Manual[0])
             {
-                using (var a = new FrmPopupLockBase<UcDefaultLockScreen>())
+                using (var frm = new FrmPopupLockBase<UcDefaultLockScreen>())
                 {
-                    a.ShowDialog();
+                    frm.ShowDialog();
                 }
             }
         }
@@ -524,20 +523,18 @@ namespace PLCEx.MainForm
             ApplyResouce(UserContextMenuStrip, resources);
         }
 
-        private void plcNumShow1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 当班产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Clearing the shift or total output requires at least Operator and a Yes
             // confirmation.
             if (PLC.User < UserClass.Operator) return;
-            DialogResult bs = PLCEx.Control.Main.Language.MessageBox.Show(this, UPHManagerMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            if (bs == DialogResult.Yes)
+            if (PLCEx.Control.Main.Language.MessageBox.Show(this, BatchUPHClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 _processUPHManager.BatchUPHsClear();
         }
-        private void plcNumShow2_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 累计产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (PLC.User < UserClass.Operator) return;
-            DialogResult bs = PLCEx.Control.Main.Language.MessageBox.Show(this, UPHManager1Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            if (bs == DialogResult.Yes)
+            if (PLCEx.Control.Main.Language.MessageBox.Show(this, ProcessUPHClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 _processUPHManager.ProcessUPHsClear();
         }
 

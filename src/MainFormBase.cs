@@ -102,15 +102,15 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 
 	internal Language.Message UserMessage = new Language.Message("<未登录>", "<Not Logged>", "<ログインしていません>", "<로그인하지 않음>", "<Chưa đăng nhập>", "<ไม่ได้เข้าสู่ระบบ>");
 
-	internal Language.Message User1Message = new Language.Message("用户将登出", "user will log out", "ユーザーがログインする", "사용자가 로그아웃됨", "Người dùng sẽ đăng xuất", "ผู้ใช้จะออกจากระบบ");
+	internal Language.Message LogoutMessage = new Language.Message("用户将登出", "user will log out", "ユーザーがログインする", "사용자가 로그아웃됨", "Người dùng sẽ đăng xuất", "ผู้ใช้จะออกจากระบบ");
 
-	internal Language.Message User2Message = new Language.Message("请把权限登录到管理员级别再进行卡号绑定", "Please log in to the administrator level before binding the card number", "管理者レベルに権限を登録してカード番号のバインドを行ってください", "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오", "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ", "กรุณาเข้าสู่ระบบด้วยสิทธิ์ผู้ดูแลระบบก่อนทำการผูกบัตร");
+	internal Language.Message CardBindMessage = new Language.Message("请把权限登录到管理员级别再进行卡号绑定", "Please log in to the administrator level before binding the card number", "管理者レベルに権限を登録してカード番号のバインドを行ってください", "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오", "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ", "กรุณาเข้าสู่ระบบด้วยสิทธิ์ผู้ดูแลระบบก่อนทำการผูกบัตร");
 
 	internal Language.Messages UserStrMessages = new Language.Messages(new string[] { "来宾", "操作员", "工程师", "管理员", "厂商" }, new string[] { "Guest", "Operator", "Engineer", "Admin", "Mfr" }, new string[] { "来賓", "操作員", "工程師", "管理員", "廠商" }, new string[] { "내빈", "운영자", "엔지니어", "관리자", "공급업체" }, new string[] { "Khách mời", "Nhà điều hành", "Kỹ sư", "Trang chủ", "Nhà máy" }, new string[] { "แขกผู้มีเกียรติ", "ผู้ปฏิบัติงาน", "วิศวกร", "ผู้ดูแลระบบ", "ผู้ผลิต" });
 
-	internal Language.Message UPHManagerMessage = new Language.Message("确认要把当班产量清零?", "Are you sure you want to reset the on duty output to zero?", "当直生産量をゼロにすることを確認しますか？", "당번 생산량을 제로로 해야 한다는 것을 확인합니까?", "Xác nhận phải làm sạch sản lượng trực ban?", "ยืนยันว่าจะทำการล้างผลผลิตของกะนี้ให้เป็นศูนย์?");
+	internal Language.Message BatchUPHClearMessage = new Language.Message("确认要把当班产量清零?", "Are you sure you want to reset the on duty output to zero?", "当直生産量をゼロにすることを確認しますか？", "당번 생산량을 제로로 해야 한다는 것을 확인합니까?", "Xác nhận phải làm sạch sản lượng trực ban?", "ยืนยันว่าจะทำการล้างผลผลิตของกะนี้ให้เป็นศูนย์?");
 
-	internal Language.Message UPHManager1Message = new Language.Message("确认要把累计产量清零?", "Are you sure you want to reset the cumulative production to zero?", "累計生産量をゼロにすることを確認しますか？", "누계 생산량을 청산해야 한다는 것을 확인합니까?", "Xác nhận phải thanh toán hết sản lượng tích lũy?", "ยืนยันว่าจะล้างผลผลิตสะสมให้เป็นศูนย์?");
+	internal Language.Message ProcessUPHClearMessage = new Language.Message("确认要把累计产量清零?", "Are you sure you want to reset the cumulative production to zero?", "累計生産量をゼロにすることを確認しますか？", "누계 생산량을 청산해야 한다는 것을 확인합니까?", "Xác nhận phải thanh toán hết sản lượng tích lũy?", "ยืนยันว่าจะล้างผลผลิตสะสมให้เป็นศูนย์?");
 
 	private IContainer components = null;
 
@@ -182,7 +182,7 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 			if (EQPCurrentStatus != value)
 			{
 				MyEQPCurrentStatus = value;
-				MainFormBase.EQPCurrentStatusChange?.Invoke(EQPCurrentStatus);
+				EQPCurrentStatusChange?.Invoke(EQPCurrentStatus);
 			}
 		}
 	}
@@ -195,7 +195,7 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 	public MainFormBase()
 	{
 		InitializeComponent();
-		((ToolStrip)UserContextMenuStrip).Renderer = (ToolStripRenderer)new CustomProfessionalRenderer();
+		UserContextMenuStrip.Renderer = new CustomProfessionalRenderer();
 		// The timer tick is the only place the status is derived.
 		TimerWork += Form1_TimerWork;
 		// These static events keep a reference to this form while subscribed.
@@ -227,10 +227,10 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 		}
 	}
 
-	private void BaseTheme_ThemeChage(PLCEx.Control.Main.BaseTheme.ThemeType Theme)
+	private void BaseTheme_ThemeChage(BaseTheme.ThemeType Theme)
 	{
 		UserContextMenuStrip.ThemeChage();
-		if (Theme == PLCEx.Control.Main.BaseTheme.ThemeType.Dark)
+		if (Theme == BaseTheme.ThemeType.Dark)
 		{
 			Garretor.Windows.Theme.CurrentTheme = new Dark();
 		}
@@ -290,7 +290,7 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 	{
 		// Runs before the design-mode return so the designer also shows the themed menu.
 		UserContextMenuStrip.ThemeChage();
-		if (base.DesignMode)
+		if (DesignMode)
 		{
 			return;
 		}
@@ -339,7 +339,7 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 
 	private void 用户登出ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		if (Language.MessageBox.Show(this, User1Message, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+		if (Language.MessageBox.Show(this, LogoutMessage, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
 		{
 			GlobalUserManager.Instance.UserLogout(LogoutStatusType.Active, GlobalUserManager.Instance.CurrentUserInfo);
 		}
@@ -356,7 +356,7 @@ public class MainFormBase : PLCEx.Control.Forms.MainForm
 		}
 		else
 		{
-			Language.MessageBox.Show(this, User2Message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			Language.MessageBox.Show(this, CardBindMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 		}
 	}
 

@@ -78,9 +78,9 @@ namespace PLCEx.MainForm.ControlV
         private void Language_FormLanguageChange(string OldLanguage, string NewLanguage)
         {
             // 创建资源管理器以加载本地化字符串
-            System.Resources.ResourceManager e = new System.Resources.ResourceManager(this.GetType().BaseType);
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(this.GetType().BaseType);
             // 应用新语言的资源到当前控件
-            Language.ApplyResouce(this, e);
+            Language.ApplyResouce(this, resources);
         }
 
         /// <summary>
@@ -107,10 +107,10 @@ namespace PLCEx.MainForm.ControlV
             TimeStr.Text = DateTime.Now.ToString("yyyy/MM/dd\nHH:mm:ss '" + day + "'", CultureInfo.InvariantCulture);
             // Cycle is divided by 1000 for display in ms and padded to six characters. For
             // example, 1234 shows as "01.234ms".
-            ScanTimeStr.Text = CycleMessage.String + " " + ((*PLC.Sys).Cycle / 1000.0).ToString("F3").PadLeft(6, '0') + "ms";
+            ScanTimeStr.Text = CycleMessage.String + " " + (PLC.Sys->Cycle / 1000.0).ToString("F3").PadLeft(6, '0') + "ms";
             // RunTime is multiplied by 10 into 100 ns ticks, so one unit is one microsecond. It is
             // shown as days.hh:mm:ss.
-            RunTimeStr.Text = RunTimeMessage.String + " " + new TimeSpan((*PLC.Sys).RunTime * 10L).ToString(@"dd\.hh\:mm\:ss");
+            RunTimeStr.Text = RunTimeMessage.String + " " + new TimeSpan(PLC.Sys->RunTime * 10L).ToString(@"dd\.hh\:mm\:ss");
             配方名称.Text = MainControl.ucProduct.CurrentProductName;
 
             // 更新运行状态指示器
@@ -220,7 +220,7 @@ namespace PLCEx.MainForm.ControlV
                 if (PLC.DT[生产任务NumInput.Addr].L <= 0)
                 {
                     PLC.DT[生产任务NumInput.Addr].L = 0;
-                    PLC.Alm[54, (byte)2] = true;
+                    PLC.Alm[54, 2] = true;
                 }
             }
             // The UPH records get every batch, whether or not a target is set.
@@ -284,24 +284,22 @@ namespace PLCEx.MainForm.ControlV
                 ((QuintinAvision.C_KTvision)MainFormBase.Camera)?.UpdataUser(QuintinAvision.User.User);
         }
 
-        private void plcNumShow1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 当班产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Only User level or higher may clear counts, and each clear must be confirmed with
             // Yes.
             if (PLC.User >= PLC.UserClass.Operator)
             {
-                DialogResult result = PLCEx.Control.Main.Language.MessageBox.Show(this, UPHManagerMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                if (result == DialogResult.Yes)
+                if (PLCEx.Control.Main.Language.MessageBox.Show(this, BatchUPHClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     _processUPHManager.BatchUPHsClear();
             }
         }
 
-        private void plcNumShow2_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 累计产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (PLC.User >= PLC.UserClass.Operator)
             {
-                DialogResult result = PLCEx.Control.Main.Language.MessageBox.Show(this, UPHManager1Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                if (result == DialogResult.Yes)
+                if (PLCEx.Control.Main.Language.MessageBox.Show(this, ProcessUPHClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     _processUPHManager.ProcessUPHsClear();
             }
         }
@@ -791,7 +789,7 @@ namespace PLCEx.MainForm.ControlV
             this.累计产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.累计产量NumShow.UnitNum = 0;
             this.累计产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
-            this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow2_MouseDoubleClick);
+            this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.累计产量NumShow_MouseDoubleClick);
             // 
             // 当班产量NumShow
             // 
@@ -812,7 +810,7 @@ namespace PLCEx.MainForm.ControlV
             this.当班产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int;
             this.当班产量NumShow.UnitNum = 0;
             this.当班产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
-            this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow1_MouseDoubleClick);
+            this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.当班产量NumShow_MouseDoubleClick);
             // 
             // 配方groupBox
             // 

@@ -544,7 +544,7 @@ namespace PLC.MainForm
             this.累计产量NumShow.TabStop = false;
             this.累计产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int32;
             this.累计产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
-            this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow2_MouseDoubleClick);
+            this.累计产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.累计产量NumShow_MouseDoubleClick);
             // 
             // label202
             // 
@@ -575,7 +575,7 @@ namespace PLC.MainForm
             this.当班产量NumShow.TabStop = false;
             this.当班产量NumShow.Type = PLCEx.Data.PLC.Data_Type.Int32;
             this.当班产量NumShow.UserClass = PLCEx.Data.PLC.UserClass.Operator;
-            this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.plcNumShow1_MouseDoubleClick);
+            this.当班产量NumShow.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.当班产量NumShow_MouseDoubleClick);
             // 
             // 配方groupBox
             // 

@@ -195,10 +195,10 @@ namespace PLC.MainForm
         private PLCEx.Control.Main.Language.Message CycleMessage = new PLCEx.Control.Main.Language.Message("周期:", "Cycle:", "サイクル:", "주기:", "Chu kỳ:");
         private PLCEx.Control.Main.Language.Message RunTimeMessage = new PLCEx.Control.Main.Language.Message("运行时间:", "RunTime:", "実行時間:", "실행 시간:", "Thời gian chạy:");
         private PLCEx.Control.Main.Language.Message UserMessage = new PLCEx.Control.Main.Language.Message("<未登录>", "<Not Logged>", "<ログインしていません>", "<로그인하지 않음>", "<Chưa đăng nhập>");
-        private PLCEx.Control.Main.Language.Message User1Message = new PLCEx.Control.Main.Language.Message("用户将登出", "user will log out", "ユーザーがログインする", "사용자가 로그아웃됨", "Người dùng sẽ đăng xuất");
-        private PLCEx.Control.Main.Language.Message User2Message = new PLCEx.Control.Main.Language.Message("请把权限登录到管理员级别再进行卡号绑定", "Please log in to the administrator level before binding the card number", "管理者レベルに権限を登録してカード番号のバインドを行ってください", "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오", "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ");
-        private PLCEx.Control.Main.Language.Message UPHManagerMessage = new PLCEx.Control.Main.Language.Message("确认要把当班产量清零?", "Are you sure you want to reset the on duty output to zero?", "当直生産量をゼロにすることを確認しますか？", "당번 생산량을 제로로 해야 한다는 것을 확인합니까?", "Xác nhận phải làm sạch sản lượng trực ban?");
-        private PLCEx.Control.Main.Language.Message UPHManager1Message = new PLCEx.Control.Main.Language.Message("确认要把累计产量清零?", "Are you sure you want to reset the cumulative production to zero?", "累計生産量をゼロにすることを確認しますか？", "누계 생산량을 청산해야 한다는 것을 확인합니까?", "Xác nhận phải thanh toán hết sản lượng tích lũy?");
+        private PLCEx.Control.Main.Language.Message LogoutMessage = new PLCEx.Control.Main.Language.Message("用户将登出", "user will log out", "ユーザーがログインする", "사용자가 로그아웃됨", "Người dùng sẽ đăng xuất");
+        private PLCEx.Control.Main.Language.Message CardBindMessage = new PLCEx.Control.Main.Language.Message("请把权限登录到管理员级别再进行卡号绑定", "Please log in to the administrator level before binding the card number", "管理者レベルに権限を登録してカード番号のバインドを行ってください", "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오", "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ");
+        private PLCEx.Control.Main.Language.Message BatchUPHClearMessage = new PLCEx.Control.Main.Language.Message("确认要把当班产量清零?", "Are you sure you want to reset the on duty output to zero?", "当直生産量をゼロにすることを確認しますか？", "당번 생산량을 제로로 해야 한다는 것을 확인합니까?", "Xác nhận phải làm sạch sản lượng trực ban?");
+        private PLCEx.Control.Main.Language.Message ProcessUPHClearMessage = new PLCEx.Control.Main.Language.Message("确认要把累计产量清零?", "Are you sure you want to reset the cumulative production to zero?", "累計生産量をゼロにすることを確認しますか？", "누계 생산량을 청산해야 한다는 것을 확인합니까?", "Xác nhận phải thanh toán hết sản lượng tích lũy?");
         private PLCEx.Control.Main.Language.Messages UserStrMessages = new PLCEx.Control.Main.Language.Messages(
             new string[] { "来宾", "操作员", "工程师", "管理员", "厂商" },
             new string[] { "Guest", "Operator", "Engineer", "Admin", "Mfr" },
@@ -394,7 +394,7 @@ namespace PLC.MainForm
 
         private void 用户登出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = PLCEx.Control.Main.Language.MessageBox_Show(this, User1Message, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            DialogResult dialogResult = PLCEx.Control.Main.Language.MessageBox_Show(this, LogoutMessage, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
             if (dialogResult == DialogResult.OK)
                GlobalUserManager.Instance.UserLogout(LogoutStatusType.Proactive,  GlobalUserManager.Instance.CurrentUserInfo);
         }
@@ -409,7 +409,7 @@ namespace PLC.MainForm
             }
             else 
             {
-              PLCEx.Control.Main.Language.MessageBox_Show(this, User2Message, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+              PLCEx.Control.Main.Language.MessageBox_Show(this, CardBindMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
             
         }
@@ -480,21 +480,21 @@ namespace PLC.MainForm
             PLCEx.Control.Main.Language.ApplyResouce(this.UserContextMenuStrip, rm);
         }
 
-        private void plcNumShow1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 当班产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (PLCEx.Data.PLC.User >= PLCEx.Data.PLC.UserClass.Operator)
             {
-                DialogResult dialogResult = PLCEx.Control.Main.Language.MessageBox_Show(this, UPHManagerMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult dialogResult = PLCEx.Control.Main.Language.MessageBox_Show(this, BatchUPHClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dialogResult == DialogResult.Yes)
                     _processUPHManager.BatchUPHsClear();
             }
         }
 
-        private void plcNumShow2_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 累计产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (PLCEx.Data.PLC.User >= PLCEx.Data.PLC.UserClass.Operator)
             {
-                DialogResult dialogResult = PLCEx.Control.Main.Language.MessageBox_Show(this, UPHManager1Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult dialogResult = PLCEx.Control.Main.Language.MessageBox_Show(this, ProcessUPHClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dialogResult == DialogResult.Yes)
                     _processUPHManager.ProcessUPHsClear();
             }
